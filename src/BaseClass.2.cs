@@ -8,7 +8,7 @@ namespace PocketSlider
     /// Form base for FrmSlider. It builds a sensor list docked at the top, hidden at start, and a
     /// readout label docked at the bottom.
     /// </summary>
-    public class BaseClass : Form
+    public partial class BaseClass : Form
     {
         #region " Protected Vars "
 
@@ -37,6 +37,7 @@ namespace PocketSlider
 
         public BaseClass()
         {
+            InitializeComponent();	// Added to support Designer
 
             this.Text = "SensorTest";
 
@@ -55,12 +56,12 @@ namespace PocketSlider
 
         }
 
-        /// <summary>
-        /// Disposes nothing of its own; the list and label go with the form's Controls.
-        /// </summary>
-        override protected void Dispose(bool disposing)
+        protected virtual void OnListSelection(object sender, EventArgs e)
         {
-            base.Dispose(disposing);
+        }
+
+        protected virtual void OnListIndexChanged(object sender, EventArgs e)
+        {
         }
 
 

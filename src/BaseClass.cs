@@ -11,7 +11,7 @@ namespace PocketSlider
 	/// <summary>
 	/// Summary description for baseClass.
 	/// </summary>
-	public class BaseClass : System.Windows.Forms.Form
+	public partial class BaseClass : System.Windows.Forms.Form
 	{
 		#region Used by Dispose
 		/// <summary> 
@@ -33,11 +33,6 @@ namespace PocketSlider
 
 		
 		#region Constructor/InitializeComponent/Dispose
-		
-		public BaseClass()
-		{
-			InitializeComponent();	// Added to support Designer			
-		}
 		
 		/// <summary>
 		/// Clean up any resources being used.
@@ -82,8 +77,8 @@ namespace PocketSlider
 			get
 			{
 				// Windows CE has no working directory, so paths are built from the folder the
-				// executing assembly was loaded from.
-				string result = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+				// executing assembly was loaded from; CodeBase is a file: URI on the desktop.
+				string result = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 				return result;
 			}
 		}

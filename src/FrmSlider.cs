@@ -664,7 +664,8 @@ namespace PocketSlider
         {
         }
         /// <summary>
-        /// Makes a new 16-bit back buffer the size of the client area on every paint.
+        /// Makes a new 24-bit back buffer the size of the client area on every paint (libgdiplus
+        /// draws on no 16-bit image).
         /// </summary>
         private void PrepareBackBuffer()
         {
@@ -672,7 +673,7 @@ namespace PocketSlider
             DisposeBackBuffer();
 
             myBackBuffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height,
-                System.Drawing.Imaging.PixelFormat.Format16bppRgb565);
+                System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
             myBackBufferGraphics = Graphics.FromImage(myBackBuffer);
         }
@@ -933,20 +934,22 @@ namespace PocketSlider
         private void mnuConfiguration_Click(object sender, EventArgs e)
         {
 
-            frmConfig frm = new frmConfig();
+            frmConfig frm = new frmConfig(MyConfig);
             frm.Changed += new frmConfig.CallBack(c_Changed);
             frm.ShowDialog();
 
         }
 
         /// <summary>
-        /// Copies only the sound and vibration settings.
+        /// Copies only the sound and vibration settings, and writes the chosen settings to
+        /// Config.xml for the next start.
         /// </summary>
         void c_Changed(Configuration c)
         {
             MyConfig.SoundOn = c.SoundOn;
             MyConfig.VibrateTime = c.VibrateTime;
             MyConfig.Vibrate = c.Vibrate;
+            WriteConfiguration(c);
         }
 
         /// <summary>

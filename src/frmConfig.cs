@@ -17,8 +17,20 @@ namespace PocketSlider
         public event CallBack Changed;
         
 
-        public frmConfig()
+        private Configuration _myConfig;
+
+        /// <summary>
+        /// The settings the dialog shows and edits, handed in by the game.
+        /// </summary>
+        public Configuration MyConfig
         {
+            get { return _myConfig; }
+            set { _myConfig = value; }
+        }
+
+        public frmConfig(Configuration myConfig)
+        {
+            MyConfig = myConfig;
             InitializeComponent();
             SetInitialVariables();
         }
