@@ -35,6 +35,9 @@ namespace PocketSlider.Tests
 		/// <summary>Types the file name into the file dialog and presses its button.</summary>
 		static void SelectPicture(FrmSlider frm, string file, string button)
 		{
+			// Mono's dialog opens in the folder last used, or in the Desktop folder when that is
+			// gone, and stops on a message box when neither is there.
+			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 			Ui.Modal<Form>(() => Ui.Item(frm, "Menu", "New", "Select Picture").PerformClick(), dialog =>
 			{
 				All(dialog).OfType<ComboBox>().Single(c => c.Focused).Text = file;
