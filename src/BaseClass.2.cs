@@ -52,6 +52,8 @@ namespace PocketSlider
             dataFields = new Label();
             this.Controls.Add(dataFields);
             dataFields.Text = ("Current accelerometer data will be displayed here");
+            // The desktop framework hands the form's black background on to the label.
+            dataFields.ForeColor = System.Drawing.Color.White;
             dataFields.Dock = DockStyle.Bottom;
 
         }

@@ -45,14 +45,6 @@ namespace PocketSlider.Tests
 			});
 		}
 
-		static FrmSlider Scrambled()
-		{
-			FrmSlider frm = Ui.Game();
-			Ui.Item(frm, "Menu", "New", "Capture Picture").PerformClick();
-			Ui.Item(frm, "Menu", "Scramble").PerformClick();
-			return frm;
-		}
-
 		static void Swipe(FrmSlider frm, int dx, int dy)
 		{
 			Ui.Call(frm, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
@@ -140,7 +132,7 @@ namespace PocketSlider.Tests
 		[Fact]
 		public void SwipeSlidesTheNeighbourIntoTheGap()
 		{
-			using (FrmSlider frm = Scrambled())
+			using (FrmSlider frm = Ui.Scrambled())
 			{
 				Ui.Item(frm, "Menu", "Cheat").PerformClick();
 				string output = Ui.Output(() => Swipe(frm, 3, 40));
@@ -163,7 +155,7 @@ namespace PocketSlider.Tests
 		[Fact]
 		public void CheatPutsTheTilesBackInOrder()
 		{
-			using (FrmSlider frm = Scrambled())
+			using (FrmSlider frm = Ui.Scrambled())
 			{
 				Ui.Item(frm, "Menu", "Cheat").PerformClick();
 				Image[] order = { frm.Pic1, frm.Pic2, frm.Pic3, frm.Pic4, frm.Pic5, frm.Pic6, frm.Pic7, frm.Pic8,

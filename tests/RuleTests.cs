@@ -13,9 +13,7 @@ namespace PocketSlider.Tests
 	{
 		static FrmSlider Solved()
 		{
-			FrmSlider frm = Ui.Game();
-			Ui.Item(frm, "Menu", "New", "Capture Picture").PerformClick();
-			Ui.Item(frm, "Menu", "Scramble").PerformClick();
+			FrmSlider frm = Ui.Scrambled();
 			Ui.Item(frm, "Menu", "Cheat").PerformClick();
 			return frm;
 		}

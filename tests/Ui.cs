@@ -36,6 +36,15 @@ namespace PocketSlider.Tests
 			return frm;
 		}
 
+		/// <summary>A game whose camera picture is scrambled from the menu.</summary>
+		public static FrmSlider Scrambled()
+		{
+			FrmSlider frm = Game();
+			Item(frm, "Menu", "New", "Capture Picture").PerformClick();
+			Item(frm, "Menu", "Scramble").PerformClick();
+			return frm;
+		}
+
 		public static MenuItem Item(Form frm, params string[] path)
 		{
 			Menu menu = frm.Menu;
