@@ -169,12 +169,13 @@ namespace PocketSlider.Tests
 		[Fact]
 		public void ConfigurationOkKeepsTheSettingsForTheNextStartAndCancelChangesNothing()
 		{
-			string shipped = null;
+			string path = null, shipped = null;
 			try
 			{
 				using (FrmSlider frm = Ui.Game())
 				{
-					shipped = File.ReadAllText(Ui.ConfigPath(frm));
+					path = Path.Combine(frm.CurrentApplicationPath, "Config.xml");
+					shipped = File.ReadAllText(path);
 					Ui.Modal<frmConfig>(() => Ui.Item(frm, "Menu", "Configuration").PerformClick(), dialog =>
 					{
 						Assert.True(Ui.Get<CheckBox>(dialog, "chkSound").Checked);
@@ -187,7 +188,7 @@ namespace PocketSlider.Tests
 						Ui.Get<Button>(dialog, "btnCancel").PerformClick();
 					});
 					Assert.True(frm.MyConfig.SoundOn);
-					Assert.Equal(shipped, File.ReadAllText(Ui.ConfigPath(frm)));
+					Assert.Equal(shipped, File.ReadAllText(path));
 
 					Ui.Modal<frmConfig>(() => Ui.Item(frm, "Menu", "Configuration").PerformClick(), dialog =>
 					{
@@ -209,7 +210,7 @@ namespace PocketSlider.Tests
 			finally
 			{
 				if (shipped != null)
-					File.WriteAllText(Ui.ConfigPath(new FrmSlider()), shipped);
+					File.WriteAllText(path, shipped);
 			}
 		}
 

@@ -95,10 +95,5 @@ namespace PocketSlider.Tests
 			while (DateTime.Now < end && !done())
 				Application.DoEvents();
 		}
-
-		public static string ConfigPath(FrmSlider frm)
-		{
-			return Path.Combine(frm.CurrentApplicationPath, "Config.xml");
-		}
 	}
 }
