@@ -114,6 +114,7 @@ namespace PocketSlider
 			Font newFont = new Font("Garamond", 18);
 			Font newFont2 = new Font("Garamond", 12);
 			Font newFont3 = new Font("Tahoma,", 9);
+			SolidBrush white = new SolidBrush(Color.White);
 			
 			// Text positions are fixed pixel offsets per screen family. R320x320 and Unsupported
 			// draw only the gradient.
@@ -124,15 +125,15 @@ namespace PocketSlider
 				case ScreenResolution.R240x400:
 					{
 						e.Graphics.DrawString("Pocket Slider", newFont,
-							new SolidBrush(Color.White), 0, 10);
+							white, 0, 10);
 						e.Graphics.DrawString("Developed by:  Alex Sample", newFont2,
-							new SolidBrush(Color.White), 0, 53);
+							white, 0, 53);
 						e.Graphics.DrawString("eMail: alex.sample@mail.example", newFont3,
-							new SolidBrush(Color.White), 0, 88);
+							white, 0, 88);
 						e.Graphics.DrawString("Version 2.0", newFont3,
-							new SolidBrush(Color.White), 0, 195);
+							white, 0, 195);
 						e.Graphics.DrawString("http://www.slider-games.example", newFont3,
-							new SolidBrush(Color.White), 0, 123);
+							white, 0, 123);
 						break;
 					}
 				// The 480-wide layout uses larger offsets and draws four of the five lines.
@@ -141,16 +142,21 @@ namespace PocketSlider
 				case ScreenResolution.R480x800:
 					{
 						e.Graphics.DrawString("Pocket Slider", newFont,
-							new SolidBrush(Color.White), 0, 10);
+							white, 0, 10);
 						e.Graphics.DrawString("http://www.slider-games.example", newFont3,
-							new SolidBrush(Color.White), 0, 275);
+							white, 0, 275);
 						e.Graphics.DrawString("Version 2.0", newFont3,
-							new SolidBrush(Color.White), 0, 495);
+							white, 0, 495);
 						e.Graphics.DrawString("Developed by:  Alex Sample", newFont2,
-							new SolidBrush(Color.White), 0, 153);
+							white, 0, 153);
 						break;
 					}
 			}
+
+			white.Dispose();
+			newFont.Dispose();
+			newFont2.Dispose();
+			newFont3.Dispose();
 		}
 
 		private void menuItem1_Click(object sender, System.EventArgs e)

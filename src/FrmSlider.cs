@@ -398,6 +398,7 @@ namespace PocketSlider
             String file = camera.CaptureImage();
             if (file != string.Empty)
             {
+                MainPicture.Dispose();
                 MainPicture = new Bitmap(file);
                 pictureBox1.Image = MainPicture;
                 pictureBox1.Visible = true;
@@ -639,10 +640,14 @@ namespace PocketSlider
             if(MyConfig.ShowNumbers)
             {
                 // The tile number is drawn in white at the top-left when ShowNumbers is on.
-                gx.DrawString(iNumber.ToString(), new Font("Arial", 12, FontStyle.Regular), new SolidBrush(Color.White), new Rectangle(0, 0, 100, 100));
+                Font font = new Font("Arial", 12, FontStyle.Regular);
+                SolidBrush brush = new SolidBrush(Color.White);
+                gx.DrawString(iNumber.ToString(), font, brush, new Rectangle(0, 0, 100, 100));
+                font.Dispose();
+                brush.Dispose();
             }
 
-                       
+            gx.Dispose();
 
             return originalBitmap;
         }
@@ -820,12 +825,15 @@ namespace PocketSlider
         /// <summary>
         /// A swipe takes the axis with the larger movement; a tie counts as horizontal. Dragging
         /// down picks MoveUp: the gap swaps with the cell above, so that tile slides down into it.
-        /// Dragging right likewise moves the left neighbour right.
+        /// Dragging right likewise moves the left neighbour right. A tap that does not move moves
+        /// no tile.
         /// </summary>
         private void FrmSlider_MouseUp(object sender, MouseEventArgs e)
         {
             int Xdif = Math.Abs(e.X - OldXPos);
             int Ydif = Math.Abs(e.Y - OldYPos);
+            if (Xdif == 0 && Ydif == 0)
+                return;
 
             if (Xdif < Ydif)
             {

@@ -71,6 +71,7 @@ namespace PocketSlider
             // The time is taken from the track bar even when vibration is unchecked.
             MyConfig.VibrateTime = trackBar1.Value;
             MyConfig.ShowNumbers = chkNumbers.Checked;
+            MyConfig.Accelerometer = radioAccelerometer.Checked;
 
             SaveConfiguration();
             if (Changed != null)

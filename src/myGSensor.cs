@@ -87,6 +87,7 @@ namespace PocketSlider
 
 				//Retrieve the Actual sensor data
 				HTCSensorGetDataOutput(handleGSensor, out data);
+				HTCSensorClose(handleGSensor);
 			}
 			catch
 			{

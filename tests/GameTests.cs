@@ -194,6 +194,7 @@ namespace PocketSlider.Tests
 					{
 						Ui.Get<CheckBox>(dialog, "chkSound").Checked = false;
 						Ui.Get<TrackBar>(dialog, "trackBar1").Value = 500;
+						Ui.Get<RadioButton>(dialog, "radioShake").Checked = true;
 						Assert.Equal("Vibrate Time:500Ms", Ui.Get<TextBox>(dialog, "txtTime").Text);
 						Ui.Get<Button>(dialog, "btnOk").PerformClick();
 					});
@@ -204,6 +205,7 @@ namespace PocketSlider.Tests
 				{
 					Assert.False(next.MyConfig.SoundOn);
 					Assert.Equal(500, next.MyConfig.VibrateTime);
+					Assert.False(next.MyConfig.Accelerometer);
 					Assert.True(next.MyConfig.Vibrate);
 				}
 			}
