@@ -18,15 +18,15 @@ namespace PocketSlider
         private void InitializeComponent()
         {
             this.mainMenu1 = new System.Windows.Forms.MainMenu();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.mnuMenu = new System.Windows.Forms.MenuItem();
+            this.mnuNew = new System.Windows.Forms.MenuItem();
             this.mnuSelectPicture = new System.Windows.Forms.MenuItem();
             this.mnuCapturePicture = new System.Windows.Forms.MenuItem();
             this.mnuScramble = new System.Windows.Forms.MenuItem();
             this.mnuCheat = new System.Windows.Forms.MenuItem();
             this.mnuConfiguration = new System.Windows.Forms.MenuItem();
             this.mnuExit = new System.Windows.Forms.MenuItem();
-            this.menuItem3 = new System.Windows.Forms.MenuItem();
+            this.mnuAbout = new System.Windows.Forms.MenuItem();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.timer1 = new System.Windows.Forms.Timer();
@@ -34,39 +34,39 @@ namespace PocketSlider
             // 
             // mainMenu1
             // 
-            this.mainMenu1.MenuItems.Add(this.menuItem1);
-            this.mainMenu1.MenuItems.Add(this.menuItem3);
+            this.mainMenu1.MenuItems.Add(this.mnuMenu);
+            this.mainMenu1.MenuItems.Add(this.mnuAbout);
             // 
-            // menuItem1
+            // mnuMenu
             // 
-            this.menuItem1.MenuItems.Add(this.menuItem2);
-            this.menuItem1.MenuItems.Add(this.mnuScramble);
-            this.menuItem1.MenuItems.Add(this.mnuCheat);
-            this.menuItem1.MenuItems.Add(this.mnuConfiguration);
-            this.menuItem1.MenuItems.Add(this.mnuExit);
-            this.menuItem1.Text = "Menu";
+            this.mnuMenu.MenuItems.Add(this.mnuNew);
+            this.mnuMenu.MenuItems.Add(this.mnuScramble);
+            this.mnuMenu.MenuItems.Add(this.mnuCheat);
+            this.mnuMenu.MenuItems.Add(this.mnuConfiguration);
+            this.mnuMenu.MenuItems.Add(this.mnuExit);
+            this.mnuMenu.Text = "Menu";
             // 
-            // menuItem2
+            // mnuNew
             // 
-            this.menuItem2.MenuItems.Add(this.mnuSelectPicture);
-            this.menuItem2.MenuItems.Add(this.mnuCapturePicture);
-            this.menuItem2.Text = "New";
+            this.mnuNew.MenuItems.Add(this.mnuSelectPicture);
+            this.mnuNew.MenuItems.Add(this.mnuCapturePicture);
+            this.mnuNew.Text = "New";
             // 
             // mnuSelectPicture
             // 
             this.mnuSelectPicture.Text = "Select Picture";
-            this.mnuSelectPicture.Click += new System.EventHandler(this.menuItem2_Click);
+            this.mnuSelectPicture.Click += new System.EventHandler(this.mnuSelectPicture_Click);
             // 
             // mnuCapturePicture
             // 
             this.mnuCapturePicture.Text = "Capture Picture";
-            this.mnuCapturePicture.Click += new System.EventHandler(this.menuItem3_Click);
+            this.mnuCapturePicture.Click += new System.EventHandler(this.mnuCapturePicture_Click);
             // 
             // mnuScramble
             // 
             this.mnuScramble.Enabled = false;
             this.mnuScramble.Text = "Scramble";
-            this.mnuScramble.Click += new System.EventHandler(this.menuItem4_Click);
+            this.mnuScramble.Click += new System.EventHandler(this.mnuScramble_Click);
             // 
             // mnuCheat
             // 
@@ -84,10 +84,10 @@ namespace PocketSlider
             this.mnuExit.Text = "Exit";
             this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
             // 
-            // menuItem3
+            // mnuAbout
             // 
-            this.menuItem3.Text = "About";
-            this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click_1);
+            this.mnuAbout.Text = "About";
+            this.mnuAbout.Click += new System.EventHandler(this.mnuAbout_Click);
             // 
             // pictureBox1
             // 
@@ -125,7 +125,7 @@ namespace PocketSlider
 
         private System.Windows.Forms.MainMenu mainMenu1;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.MenuItem menuItem1;
+        private System.Windows.Forms.MenuItem mnuMenu;
         private System.Windows.Forms.MenuItem mnuSelectPicture;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.MenuItem mnuCapturePicture;
@@ -133,8 +133,8 @@ namespace PocketSlider
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.MenuItem mnuConfiguration;
         private System.Windows.Forms.MenuItem mnuExit;
-        private System.Windows.Forms.MenuItem menuItem3;
-        private System.Windows.Forms.MenuItem menuItem2;
+        private System.Windows.Forms.MenuItem mnuAbout;
+        private System.Windows.Forms.MenuItem mnuNew;
         private System.Windows.Forms.MenuItem mnuCheat;
     }
 }

@@ -334,7 +334,7 @@ namespace PocketSlider
         /// Loads a picture from a file. A cancelled dialog leaves the name empty and keeps the
         /// current picture; otherwise the old image is disposed before the new one loads.
         /// </summary>
-        private void menuItem2_Click(object sender, EventArgs e)
+        private void mnuSelectPicture_Click(object sender, EventArgs e)
         {
             openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "image files (*.jpg)|*.jpg";
@@ -392,7 +392,7 @@ namespace PocketSlider
         /// Takes the picture from the camera. An empty path keeps the current picture, but
         /// scrambling is still enabled.
         /// </summary>
-        private void menuItem3_Click(object sender, EventArgs e)
+        private void mnuCapturePicture_Click(object sender, EventArgs e)
         {
             CameraClass camera = new CameraClass();
             String file = camera.CaptureImage();
@@ -412,7 +412,7 @@ namespace PocketSlider
         }
 
        
-        private void menuItem4_Click(object sender, EventArgs e)
+        private void mnuScramble_Click(object sender, EventArgs e)
         {
             if (bScramble == false) return;
             Scramble();
@@ -933,7 +933,7 @@ namespace PocketSlider
             }
         }
 
-        private void menuItem3_Click_1(object sender, EventArgs e)
+        private void mnuAbout_Click(object sender, EventArgs e)
         {
             FrmAbout frm = new FrmAbout();
             frm.ShowDialog();
