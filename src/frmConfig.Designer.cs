@@ -18,7 +18,7 @@ namespace PocketSlider
         private void InitializeComponent()
         {
             this.chkSound = new System.Windows.Forms.CheckBox();
-            this.chkShake = new System.Windows.Forms.CheckBox();
+            this.chkVibrate = new System.Windows.Forms.CheckBox();
             this.pnlVibrate = new System.Windows.Forms.Panel();
             this.trackBar1 = new System.Windows.Forms.TrackBar();
             this.txtTime = new System.Windows.Forms.TextBox();
@@ -38,14 +38,14 @@ namespace PocketSlider
             this.chkSound.Size = new System.Drawing.Size(224, 22);
             this.chkSound.Text = "Sound";
             // 
-            // chkShake
+            // chkVibrate
             // 
-            this.chkShake.Location = new System.Drawing.Point(8, 28);
-            this.chkShake.Name = "chkShake";
-            this.chkShake.Size = new System.Drawing.Size(224, 22);
-            this.chkShake.Text = "Vibrate";
-            this.chkShake.CheckStateChanged += new System.EventHandler(this.chkShake_CheckStateChanged);
-            this.chkShake.CheckedChanged += new System.EventHandler(this.chkShake_CheckStateChanged);
+            this.chkVibrate.Location = new System.Drawing.Point(8, 28);
+            this.chkVibrate.Name = "chkVibrate";
+            this.chkVibrate.Size = new System.Drawing.Size(224, 22);
+            this.chkVibrate.Text = "Vibrate";
+            this.chkVibrate.CheckStateChanged += new System.EventHandler(this.chkVibrate_CheckStateChanged);
+            this.chkVibrate.CheckedChanged += new System.EventHandler(this.chkVibrate_CheckStateChanged);
             // 
             // pnlVibrate
             // 
@@ -126,7 +126,7 @@ namespace PocketSlider
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(240, 268);
             this.Controls.Add(this.chkSound);
-            this.Controls.Add(this.chkShake);
+            this.Controls.Add(this.chkVibrate);
             this.Controls.Add(this.pnlVibrate);
             this.Controls.Add(this.radioAccelerometer);
             this.Controls.Add(this.radioShake);
@@ -144,7 +144,7 @@ namespace PocketSlider
         #endregion
 
         private System.Windows.Forms.CheckBox chkSound;
-        private System.Windows.Forms.CheckBox chkShake;
+        private System.Windows.Forms.CheckBox chkVibrate;
         private System.Windows.Forms.Panel pnlVibrate;
         private System.Windows.Forms.TrackBar trackBar1;
         private System.Windows.Forms.TextBox txtTime;

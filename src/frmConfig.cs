@@ -55,7 +55,7 @@ namespace PocketSlider
 
             chkGray.Checked = MyConfig.GrayScale;
             chkNumbers.Checked = MyConfig.ShowNumbers;
-            chkShake.Checked = MyConfig.Vibrate;
+            chkVibrate.Checked = MyConfig.Vibrate;
             chkSound.Checked = MyConfig.SoundOn;
         }
 
@@ -67,7 +67,7 @@ namespace PocketSlider
         {
             MyConfig.SoundOn = chkSound.Checked;
             MyConfig.GrayScale = chkGray.Checked;
-            MyConfig.Vibrate = chkShake.Checked;
+            MyConfig.Vibrate = chkVibrate.Checked;
             // The time is taken from the track bar even when vibration is unchecked.
             MyConfig.VibrateTime = trackBar1.Value;
             MyConfig.ShowNumbers = chkNumbers.Checked;
@@ -125,7 +125,7 @@ namespace PocketSlider
 
         #endregion
 
-        private void chkShake_CheckStateChanged(object sender, EventArgs e)
+        private void chkVibrate_CheckStateChanged(object sender, EventArgs e)
         {
             // The vibration settings panel is visible only while the box is checked.
             pnlVibrate.Visible = ((CheckBox)sender).Checked;

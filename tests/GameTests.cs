@@ -182,7 +182,7 @@ namespace PocketSlider.Tests
 						Assert.True(Ui.Get<RadioButton>(dialog, "radioAccelerometer").Checked);
 						Assert.True(Ui.Get<Panel>(dialog, "pnlVibrate").Visible);
 						Assert.Equal(frm.MyConfig.VibrateTime, Ui.Get<TrackBar>(dialog, "trackBar1").Value);
-						Ui.Get<CheckBox>(dialog, "chkShake").Checked = false;
+						Ui.Get<CheckBox>(dialog, "chkVibrate").Checked = false;
 						Assert.False(Ui.Get<Panel>(dialog, "pnlVibrate").Visible);
 						Ui.Get<CheckBox>(dialog, "chkSound").Checked = false;
 						Ui.Get<Button>(dialog, "btnCancel").PerformClick();
