@@ -34,7 +34,7 @@ namespace PocketSlider
         /// Edge of one tile in pixels: 60 on 240-wide screens and 120 on 480-wide ones. Four tiles
         /// then span 240 or 480.
         /// </summary>
-        public int cnstImageSize = 120;
+        public int tileSize = 120;
 
         private int oldxPos;
 
@@ -201,9 +201,9 @@ namespace PocketSlider
         private myGSensor.SensorData mySensorData = new myGSensor.SensorData();
         private myGSensor.SensorDataOld mySensorDataOld = new myGSensor.SensorDataOld();
         /// <summary>
-        /// Scale handed to DetectShake together with the values 3 and 2 in timer1_Tick.
+        /// Threshold handed to DetectShake together with the windows 3 and 2 in timer1_Tick.
         /// </summary>
-        private int scalevalue = 1500;
+        private int shakeThreshold = 1500;
         #endregion
 
         private string sFileName = string.Empty;
@@ -308,7 +308,7 @@ namespace PocketSlider
                     // A box of 235 is 5 pixels smaller than four 60-pixel tiles.
                     pictureBox1.Height = 235;
                     pictureBox1.Width = 235;
-                    cnstImageSize = 60;
+                    tileSize = 60;
                     break;
                 case ScreenResolution.R480x640:
                 case ScreenResolution.R480x800:
@@ -316,7 +316,7 @@ namespace PocketSlider
                     MainPicture = (Image)_resourceManager.GetObject("Intro480");
                     pictureBox1.Height = 480;
                     pictureBox1.Width = 480;
-                    cnstImageSize = 120;
+                    tileSize = 120;
                     break;
             }
 
@@ -376,7 +376,7 @@ namespace PocketSlider
                     Slider = (Image)_resourceManager.GetObject("Slider240");
                     pictureBox1.Height = 235;
                     pictureBox1.Width = 235;
-                    cnstImageSize = 60;
+                    tileSize = 60;
                     break;
                 case ScreenResolution.R480x640:
                 case ScreenResolution.R480x800:
@@ -384,7 +384,7 @@ namespace PocketSlider
                     MainPicture = (Image)_resourceManager.GetObject("_default");
                     pictureBox1.Height = 480;
                     pictureBox1.Width = 480;
-                    cnstImageSize = 120;
+                    tileSize = 120;
                     break;
             }
         }
@@ -580,57 +580,57 @@ namespace PocketSlider
 
 
             Pic1 = CropImageFile(xPos, yPos, 1);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic2 = CropImageFile(xPos, yPos, 2);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic3 = CropImageFile(xPos, yPos, 3);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic4 = CropImageFile(xPos, yPos, 4);
 
 
             xPos = 0;
-            yPos += cnstImageSize;
+            yPos += tileSize;
             Pic5 = CropImageFile(xPos, yPos, 5);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic6 = CropImageFile(xPos, yPos, 6);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic7 = CropImageFile(xPos, yPos, 7);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic8 = CropImageFile(xPos, yPos, 8);
 
 
             xPos = 0;
-            yPos += cnstImageSize;
+            yPos += tileSize;
             Pic9 = CropImageFile(xPos, yPos, 9);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic10 = CropImageFile(xPos, yPos, 10);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic11 = CropImageFile(xPos, yPos, 11);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic12 = CropImageFile(xPos, yPos, 12);
 
 
             xPos = 0;
-            yPos += cnstImageSize;
+            yPos += tileSize;
             Pic13 = CropImageFile(xPos, yPos, 13);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic14 = CropImageFile(xPos, yPos, 14);
-            xPos += cnstImageSize;
+            xPos += tileSize;
             Pic15 = CropImageFile(xPos, yPos, 15);
 
         }
         /// <summary>
-        /// Returns a new square tile of cnstImageSize taken from MainPicture at (xPos, yPos). The
+        /// Returns a new square tile of tileSize taken from MainPicture at (xPos, yPos). The
         /// source rectangle is larger than the tile, so drawing is clipped to the tile's edge.
         /// </summary>
         private Image CropImageFile(int xPos, int yPos, int iNumber)
         {
-            Bitmap originalBitmap = new Bitmap(cnstImageSize, cnstImageSize, 
+            Bitmap tile = new Bitmap(tileSize, tileSize, 
                 System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
 
 
-            Graphics gx = Graphics.FromImage(originalBitmap);
+            Graphics gx = Graphics.FromImage(tile);
 
           
             System.Drawing.Rectangle rCroppedImage = new System.Drawing.Rectangle(xPos, yPos, 480, 480);
@@ -649,7 +649,7 @@ namespace PocketSlider
 
             gx.Dispose();
 
-            return originalBitmap;
+            return tile;
         }
        
         
@@ -766,12 +766,12 @@ namespace PocketSlider
 
                 myBackBufferGraphics.DrawImage((Image)htCells[i], x, y);
 
-                x += cnstImageSize;
+                x += tileSize;
 
-                if (x > cnstImageSize * 3)
+                if (x > tileSize * 3)
                 {
                     x = 0;
-                    y += cnstImageSize;
+                    y += tileSize;
                 }
 
 
@@ -796,7 +796,7 @@ namespace PocketSlider
                 myGSensor1.GetSensorData(ref mySensorData);
 
                 //Check to see if shaking
-                if (myGSensor1.DetectShake(mySensorDataOld, mySensorData, scalevalue, 3, 2))
+                if (myGSensor1.DetectShake(mySensorDataOld, mySensorData, shakeThreshold, 3, 2))
                 {
                     Scramble();
 
@@ -893,7 +893,7 @@ namespace PocketSlider
         /// must check the move first so the index stays in 0..15 and a -1 or +1 step stays within
         /// its row.
         /// </summary>
-        public void SwitchPosition(MoveDirection MoveMe)
+        public void SwitchPosition(MoveDirection direction)
         {
             Image tempImage;
             // The Slider image is put back at the neighbour's index, so it keeps marking the gap.
@@ -906,7 +906,7 @@ namespace PocketSlider
 
             vibrateMe();
 
-            switch (MoveMe)
+            switch (direction)
             {
                 
                 case MoveDirection.MoveDown:
@@ -943,7 +943,7 @@ namespace PocketSlider
         {
 
             frmConfig frm = new frmConfig(MyConfig);
-            frm.Changed += new frmConfig.CallBack(c_Changed);
+            frm.Changed += new frmConfig.CallBack(frmConfig_Changed);
             frm.ShowDialog();
 
         }
@@ -952,7 +952,7 @@ namespace PocketSlider
         /// Copies only the sound and vibration settings, and writes the chosen settings to
         /// Config.xml for the next start.
         /// </summary>
-        void c_Changed(Configuration c)
+        void frmConfig_Changed(Configuration c)
         {
             MyConfig.SoundOn = c.SoundOn;
             MyConfig.VibrateTime = c.VibrateTime;

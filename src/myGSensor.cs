@@ -20,7 +20,7 @@ namespace PocketSlider
 
 
 		[DllImport("coredll", SetLastError = true)]
-		static extern IntPtr CreateEvent(IntPtr eventAttributes, bool manualReset, bool intialState, string name);
+		static extern IntPtr CreateEvent(IntPtr eventAttributes, bool manualReset, bool initialState, string name);
 
 		[DllImport("coredll", SetLastError = true)]
 		static extern bool EventModify(IntPtr handle, uint func);
