@@ -78,14 +78,13 @@ namespace PocketSlider
 			{
 				// Windows CE has no working directory, so paths are built from the folder the
 				// executing assembly was loaded from; CodeBase is a file: URI on the desktop.
-				string result = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
-				return result;
+				return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 			}
 		}
 
 		protected void CreateDataDirectory()
 		{
-			DirectoryInfo myDataDirectory = Directory.CreateDirectory(CurrentApplicationPath + @"\Data");
+			Directory.CreateDirectory(CurrentApplicationPath + @"\Data");
 		}
 
 		/// <summary>
@@ -137,21 +136,21 @@ namespace PocketSlider
 
 			XmlNode myNode = myReader.SelectSingleNode("Configuration/Vibrate");
 			// Only the exact text "1" reads as true; any other text is false.
-			MyConfig.Vibrate = (myNode.InnerText=="1"?true:false);
+			MyConfig.Vibrate = myNode.InnerText == "1";
 			// Vibrate must be a direct child of the Configuration root, while the other settings
 			// are found anywhere in the document through "//".
 			myNode = myReader.SelectSingleNode("//VibrateTime");
 			// Non-numeric text makes Convert.ToInt32 throw.
-			MyConfig.VibrateTime = Convert.ToInt32(myNode.InnerText.ToString());
+			MyConfig.VibrateTime = Convert.ToInt32(myNode.InnerText);
 
 			myNode = myReader.SelectSingleNode("//SoundOn");
-			MyConfig.SoundOn = (myNode.InnerText == "1" ? true : false);
+			MyConfig.SoundOn = myNode.InnerText == "1";
 
 			myNode = myReader.SelectSingleNode("//Accelerometer");
-			MyConfig.Accelerometer = (myNode.InnerText == "1" ? true : false);
+			MyConfig.Accelerometer = myNode.InnerText == "1";
 
 			myNode = myReader.SelectSingleNode("//ShowNumbers");
-			MyConfig.ShowNumbers = (myNode.InnerText == "1" ? true : false);
+			MyConfig.ShowNumbers = myNode.InnerText == "1";
 
 
 		}

@@ -895,9 +895,7 @@ namespace PocketSlider
         /// </summary>
         public void SwitchPosition(MoveDirection direction)
         {
-            Image tempImage;
             // The Slider image is put back at the neighbour's index, so it keeps marking the gap.
-            tempImage = Slider;
 
             if (MyConfig.SoundOn)
             {
@@ -910,23 +908,23 @@ namespace PocketSlider
             {
                 
                 case MoveDirection.MoveDown:
-                    htCells[SliderCurrentPosition] = (Image)htCells[SliderCurrentPosition + 4];
-                    htCells[SliderCurrentPosition + 4] = tempImage;
+                    htCells[SliderCurrentPosition] = htCells[SliderCurrentPosition + 4];
+                    htCells[SliderCurrentPosition + 4] = Slider;
                     SliderCurrentPosition += 4;
                     break;
                 case MoveDirection.MoveLeft:
-                    htCells[SliderCurrentPosition] = (Image)htCells[SliderCurrentPosition - 1];
-                    htCells[SliderCurrentPosition - 1] = tempImage;
+                    htCells[SliderCurrentPosition] = htCells[SliderCurrentPosition - 1];
+                    htCells[SliderCurrentPosition - 1] = Slider;
                     SliderCurrentPosition -= 1;
                     break;
                 case MoveDirection.MoveRight:
-                    htCells[SliderCurrentPosition] = (Image)htCells[SliderCurrentPosition + 1];
-                    htCells[SliderCurrentPosition + 1] = tempImage;
+                    htCells[SliderCurrentPosition] = htCells[SliderCurrentPosition + 1];
+                    htCells[SliderCurrentPosition + 1] = Slider;
                     SliderCurrentPosition += 1;
                     break;
                 case MoveDirection.MoveUp:
-                    htCells[SliderCurrentPosition] = (Image)htCells[SliderCurrentPosition - 4];
-                    htCells[SliderCurrentPosition - 4] = tempImage;
+                    htCells[SliderCurrentPosition] = htCells[SliderCurrentPosition - 4];
+                    htCells[SliderCurrentPosition - 4] = Slider;
                     SliderCurrentPosition -= 4;
                     break;
                      

@@ -33,7 +33,7 @@ namespace PocketSlider
 				{
 					// double.Parse follows the current culture, so the accepted decimal separator
 					// depends on device settings; any parse failure returns false.
-					double num = double.Parse(MayBeANum);
+					double.Parse(MayBeANum);
 					return (true);
 				}
 			}
@@ -57,13 +57,11 @@ namespace PocketSlider
 			int Width = s.WorkingArea.Width;
 			// Width picks the family, then height picks the size; landscape sizes such as 320x240
 			// match no case.
-			int current = Width;
-			switch (current)
+			switch (Width)
 			{
 				case 240:
 					{
-						current = Height;
-						switch (current)
+						switch (Height)
 						{
 							case 240:
 								{
@@ -82,8 +80,7 @@ namespace PocketSlider
 					}
 				case 320:
 					{
-						current = Height;
-						switch (current)
+						switch (Height)
 						{
 							case 320:
 								{
@@ -95,8 +92,7 @@ namespace PocketSlider
 				
 				case 480:
 					{
-						current = Height;
-						switch (current)
+						switch (Height)
 						{
 							case 480:
 								{
