@@ -113,7 +113,7 @@ namespace PocketSlider
 
 			Font newFont = new Font("Garamond", 18);
 			Font newFont2 = new Font("Garamond", 12);
-			Font newFont3 = new Font("Tahoma,", 9);
+			Font newFont3 = new Font("Tahoma", 9);
 			SolidBrush white = new SolidBrush(Color.White);
 			
 			// Text positions are fixed pixel offsets per screen family. R320x320 and Unsupported
