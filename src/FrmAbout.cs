@@ -111,9 +111,9 @@ namespace PocketSlider
 			g.Dispose();
 			bmp.Dispose();
 
-			Font newFont = new Font("Garamond", 18);
-			Font newFont2 = new Font("Garamond", 12);
-			Font newFont3 = new Font("Tahoma", 9);
+			Font titleFont = new Font("Garamond", 18);
+			Font nameFont = new Font("Garamond", 12);
+			Font textFont = new Font("Tahoma", 9);
 			SolidBrush white = new SolidBrush(Color.White);
 			
 			// Text positions are fixed pixel offsets per screen family. R320x320 and Unsupported
@@ -124,15 +124,15 @@ namespace PocketSlider
 				case ScreenResolution.R240x320:
 				case ScreenResolution.R240x400:
 					{
-						e.Graphics.DrawString("Pocket Slider", newFont,
+						e.Graphics.DrawString("Pocket Slider", titleFont,
 							white, 0, 10);
-						e.Graphics.DrawString("Developed by:  Alex Sample", newFont2,
+						e.Graphics.DrawString("Developed by:  Alex Sample", nameFont,
 							white, 0, 53);
-						e.Graphics.DrawString("eMail: alex.sample@mail.example", newFont3,
+						e.Graphics.DrawString("eMail: alex.sample@mail.example", textFont,
 							white, 0, 88);
-						e.Graphics.DrawString("Version 2.0", newFont3,
+						e.Graphics.DrawString("Version 2.0", textFont,
 							white, 0, 195);
-						e.Graphics.DrawString("http://www.slider-games.example", newFont3,
+						e.Graphics.DrawString("http://www.slider-games.example", textFont,
 							white, 0, 123);
 						break;
 					}
@@ -141,22 +141,22 @@ namespace PocketSlider
 				case ScreenResolution.R480x480:
 				case ScreenResolution.R480x800:
 					{
-						e.Graphics.DrawString("Pocket Slider", newFont,
+						e.Graphics.DrawString("Pocket Slider", titleFont,
 							white, 0, 10);
-						e.Graphics.DrawString("http://www.slider-games.example", newFont3,
+						e.Graphics.DrawString("http://www.slider-games.example", textFont,
 							white, 0, 275);
-						e.Graphics.DrawString("Version 2.0", newFont3,
+						e.Graphics.DrawString("Version 2.0", textFont,
 							white, 0, 495);
-						e.Graphics.DrawString("Developed by:  Alex Sample", newFont2,
+						e.Graphics.DrawString("Developed by:  Alex Sample", nameFont,
 							white, 0, 153);
 						break;
 					}
 			}
 
 			white.Dispose();
-			newFont.Dispose();
-			newFont2.Dispose();
-			newFont3.Dispose();
+			titleFont.Dispose();
+			nameFont.Dispose();
+			textFont.Dispose();
 		}
 
 		private void menuItem1_Click(object sender, System.EventArgs e)

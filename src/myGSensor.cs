@@ -116,7 +116,7 @@ namespace PocketSlider
 				dataold.TiltZ = datanew.TiltZ;
 			
 				// Distance between the two samples, e.g. a change of (3, 4, 0) gives 5.
-				double data = Math.Sqrt(
+				double distance = Math.Sqrt(
 					(Math.Pow((dataXNew - dataX), 2))
 					+ (Math.Pow((dataYNew - dataY), 2))
 					+ (Math.Pow((dataZNew - dataZ), 2)));
@@ -124,7 +124,7 @@ namespace PocketSlider
 				// Counts persist across calls: more than detectwindow samples over threshold
 				// report a shake, and more than resetwindow quiet samples clear both counts. E.g.
 				// detectwindow 2 needs three hits.
-				if (data > threshold)
+				if (distance > threshold)
 				{
 					DetectWindowCount = DetectWindowCount + 1;
 					if (DetectWindowCount > detectwindow)
