@@ -895,8 +895,6 @@ namespace PocketSlider
         /// </summary>
         public void SwitchPosition(MoveDirection direction)
         {
-            // The Slider image is put back at the neighbour's index, so it keeps marking the gap.
-
             if (MyConfig.SoundOn)
             {
                 sndSlide.Play();
@@ -904,6 +902,7 @@ namespace PocketSlider
 
             vibrateMe();
 
+            // The Slider image is put back at the neighbour's index, so it keeps marking the gap.
             switch (direction)
             {
                 
